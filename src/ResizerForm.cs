@@ -108,10 +108,8 @@ namespace ImageToaster
 		{
 			if ( chkProportional.Checked )
 			{
-				// Width over height, raised to at least 1, so for a portrait picture both sides
-				// move equally. Example: 1600x900 gives 1.78, and height 450 yields width 800.
+				// Width over height. Example: 1600x900 gives 1.78, and height 450 yields width 800.
 				float aspectRatio = (float)mOriginalSize.Width / mOriginalSize.Height;
-				aspectRatio = Math.Max( 1f, aspectRatio );
 				int newWidth = (int)( numHeight.Value * aspectRatio );
 				// Clamped to the box range of 1..9000 so setting Value stays valid.
 				newWidth = Math.Max( numWidth.Minimum, Math.Min( numWidth.Maximum, newWidth ) );
@@ -124,7 +122,6 @@ namespace ImageToaster
 			if ( chkProportional.Checked )
 			{
 				float aspectRatio = (float)mOriginalSize.Width / mOriginalSize.Height;
-				aspectRatio = Math.Max( 1f, aspectRatio );
 				int newHeight = (int)( numWidth.Value / aspectRatio );
 				// Uses numWidth's limits, which match numHeight's 1..9000.
 				newHeight = Math.Max( numWidth.Minimum, Math.Min( numWidth.Maximum, newHeight ) );
