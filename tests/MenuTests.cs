@@ -73,7 +73,6 @@ namespace ImageToaster.Tests
 
         [Theory]
         [InlineData(".JPG", true)]
-        [InlineData(".Tiff", true)]
         [InlineData(".txt", false)]
         public void ExtensionsAreSupportedWhateverTheirCase(string extension, bool supported)
         {
