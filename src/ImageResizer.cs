@@ -53,9 +53,7 @@ namespace ImageToaster
         /// </summary>
         public void SaveImage(string file)
         {
-            // A click without a drag selects nothing.
-            bool selected = mSelection.Width > 0 && mSelection.Height > 0;
-            Rectangle area = selected ? mSelection : new Rectangle(Point.Empty, mBaseImage.Size);
+            Rectangle area = mSelection.IsEmpty ? new Rectangle(Point.Empty, mBaseImage.Size) : mSelection;
             using (Bitmap whole = new Bitmap(mBaseImage))
             using (Bitmap part = whole.Clone(area, whole.PixelFormat))
             {
@@ -90,7 +88,8 @@ namespace ImageToaster
             // A fixed side may reach past the picture; it is moved back inside.
             int x = Math.Min(Math.Min(mDragStart.X, end.X), mBaseImage.Width - width);
             int y = Math.Min(Math.Min(mDragStart.Y, end.Y), mBaseImage.Height - height);
-            mSelection = new Rectangle(x, y, width, height);
+            // A click without a drag selects nothing.
+            mSelection = width > 0 && height > 0 ? new Rectangle(x, y, width, height) : Rectangle.Empty;
             Invalidate();
         }
 
