@@ -80,7 +80,6 @@ namespace ImageToaster.Tests
             int done = 0;
             int idleTicks = 0;
             bool busy = false;
-            bool forced = false;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (sender, args) =>
@@ -118,7 +117,6 @@ namespace ImageToaster.Tests
                     }
                     else if (++idleTicks > 5)
                     {
-                        forced = true;
                         form.Close();
                     }
                 };
@@ -130,7 +128,7 @@ namespace ImageToaster.Tests
                 throw new Exception("A dialog step failed", failure);
             }
             Assert.Equal(steps.Length, done);
-            Assert.False(forced, "the dialog stayed open after the last step");
+            Assert.True(idleTicks <= 5, "the dialog stayed open after the last step");
             return captions;
         }
 
