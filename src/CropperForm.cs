@@ -85,6 +85,7 @@ namespace ImageToaster
             imageResizer.SaveImage(file);
             // Removal comes after the save, so if saving throws, the same picture stays current.
             mFiles.RemoveAt(0);
+            DisposeCurrentImage();
 
             if (mFiles.Count > 0)
             {

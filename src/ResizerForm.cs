@@ -150,6 +150,7 @@ namespace ImageToaster
 				ResizeImage( picBox.Image, mFiles[0] );
 			}
 			mFiles.RemoveAt( 0 );
+			DisposeCurrentImage();
 
 			if ( mFiles.Count > 0 )
 				SetImage( mFiles[0] );

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -26,7 +27,9 @@ namespace ImageToaster.Tests
                 {
                     Assert.Equal("a.png", Find<Label>(form, "lblImgFile").Text);
                     Find<ComboBox>(form, "cmbPercent").SelectedItem = "50";
+                    Image shown = Find<PictureBox>(form, "picBox").Image;
                     Click(form, "btnOk");
+                    Assert.Throws<ArgumentException>(() => shown.Width);
                 },
                 form =>
                 {
