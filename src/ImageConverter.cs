@@ -24,16 +24,25 @@ namespace ImageToaster
 
                     // Null means loading failed and was already shown to the user, so nothing is
                     // written.
-                    if (newImage != null)
+                    try
                     {
-                        // Convert it to the destination type
-                        newImage.Save(dstFile, ImageFormatHelper.GetImageFormatFromType(dstFormat));
-                        newImage.Dispose();
+                        if (newImage != null)
+                        {
+                            // Convert it to the destination type
+                            newImage.Save(dstFile, ImageFormatHelper.GetImageFormatFromType(dstFormat));
+                        }
                     }
-
-                    if (stream != null)
+                    finally
                     {
-                        stream.Dispose();
+                        if (newImage != null)
+                        {
+                            newImage.Dispose();
+                        }
+
+                        if (stream != null)
+                        {
+                            stream.Dispose();
+                        }
                     }
                 }
             }
