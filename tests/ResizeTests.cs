@@ -48,7 +48,7 @@ namespace ImageToaster.Tests
         }
 
         [Fact]
-        public void ProportionalHeightFollowsTheTypedWidthByThePicturesRatio()
+        public void ProportionalSidesFollowEachOtherByThePicturesRatio()
         {
             string portrait = Picture("p.png", 100, 200, Color.Red, Color.Red);
 
@@ -58,6 +58,8 @@ namespace ImageToaster.Tests
                 Find<CheckBox>(form, "chkProportional").Checked = true;
                 Find<NumericTextBox>(form, "numWidth").Text = "50";
                 Assert.Equal(100, Find<NumericTextBox>(form, "numHeight").Value);
+                Find<NumericTextBox>(form, "numHeight").Text = "60";
+                Assert.Equal(30, Find<NumericTextBox>(form, "numWidth").Value);
                 Click(form, "btnSkip");
             });
         }
