@@ -24,24 +24,14 @@ namespace ImageToaster
 
                     // Null means loading failed and was already shown to the user, so nothing is
                     // written.
-                    try
+                    // Both are released even when saving throws, the image before its stream.
+                    using (stream)
+                    using (newImage)
                     {
                         if (newImage != null)
                         {
                             // Convert it to the destination type
                             newImage.Save(dstFile, ImageFormatHelper.GetImageFormatFromType(dstFormat));
-                        }
-                    }
-                    finally
-                    {
-                        if (newImage != null)
-                        {
-                            newImage.Dispose();
-                        }
-
-                        if (stream != null)
-                        {
-                            stream.Dispose();
                         }
                     }
                 }
