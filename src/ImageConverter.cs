@@ -17,8 +17,8 @@ namespace ImageToaster
                     string directory = Path.GetDirectoryName(srcFile);
                     // The source name with the new extension, so "a/pic.png" to Jpeg gives
                     // "a/pic.jpg" in the same folder, overwriting any file already there.
-                    string fileNoExt = Path.GetFileNameWithoutExtension(srcFile) + ImageFormatHelper.GetExtensionFromType(dstFormat);
-                    string dstFile = Path.Combine(directory, fileNoExt);
+                    string dstFileName = Path.GetFileNameWithoutExtension(srcFile) + ImageFormatHelper.GetExtensionFromType(dstFormat);
+                    string dstFile = Path.Combine(directory, dstFileName);
                     MemoryStream stream = null;
                     var newImage = ImageLoader.Load(srcFile, out stream);
 
