@@ -123,9 +123,9 @@ namespace ImageToaster
         private void panel_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Color c1 = Color.FromArgb(220, 220, 220);
-            Color c2 = Color.White;
-            using (LinearGradientBrush brush = new LinearGradientBrush(panel.ClientRectangle, c2, c1, 90.0f))
+            Color lighterGray = Color.FromArgb(220, 220, 220);
+            Color white = Color.White;
+            using (LinearGradientBrush brush = new LinearGradientBrush(panel.ClientRectangle, white, lighterGray, 90.0f))
             {
                 g.FillRectangle(brush, panel.ClientRectangle);
             }
