@@ -69,10 +69,10 @@ namespace ImageToaster
             // translated.
             var convertItem = new ToolStripMenuItem( LanguageManager.GetString( "Convert" ) );
             /// Add DropDown entries sourced from our ImageType enumeration
-            foreach ( object imgTypeValue in Enum.GetValues( typeof(ImageType ) ) )
+            foreach ( ImageType imgTypeValue in Enum.GetValues( typeof(ImageType ) ) )
                 convertItem.DropDownItems
                         .Add( imgTypeValue.ToString() )
-                        .Click += (sender, args) => ImageConverter.Convert( this, (ImageType) imgTypeValue );
+                        .Click += (sender, args) => ImageConverter.Convert( this, imgTypeValue );
 
             return convertItem;
         }
