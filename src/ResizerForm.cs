@@ -85,8 +85,7 @@ namespace ImageToaster
 
 		void UpdatePixelValues()
 		{
-			bool percentageChecked = radPercentage.Checked;
-			if ( percentageChecked )
+			if ( radPercentage.Checked )
 			{
 				int perc = int.Parse( cmbPercent.SelectedItem.ToString() );
 				// Divisor form of the percentage: 50 gives factor 2, so 1000x600 becomes 500x300.
