@@ -22,12 +22,12 @@ namespace ImageToaster
                     MemoryStream stream = null;
                     var newImage = ImageLoader.Load(srcFile, out stream);
 
-                    // Null means loading failed and was already shown to the user, so nothing is
-                    // written.
                     // Both are released even when saving throws, the image before its stream.
                     using (stream)
                     using (newImage)
                     {
+                        // Null means loading failed and was already shown to the user, so nothing
+                        // is written.
                         if (newImage != null)
                         {
                             // Convert it to the destination type
